@@ -1,5 +1,5 @@
 #:project ../src/CLR_Example/ReturnData1
-// Does SQL Server's part: runs the scripts, then the procedure.
+// Does SQL Server's part.
 using System.Data.SqlClient;
 
 using SqlConnection conn = new SqlConnection("context connection=true");
